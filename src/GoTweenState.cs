@@ -1,0 +1,10 @@
+/// <summary>
+/// An unset field of this type reads as Running (0), not Paused.
+/// </summary>
+public enum GoTweenState
+{
+	Running,
+	Paused,
+	Complete,
+	Destroyed
+}
