@@ -47,7 +47,8 @@ namespace UnityEngine
 		public static void Quit()
 		{
 			foreach (MonoBehaviour behaviour in behaviours.ToArray())
-				behaviour.Send("OnApplicationQuit");
+				if (behaviour != null)
+					behaviour.Send("OnApplicationQuit");
 			Application.isPlaying = false;
 		}
 	}

@@ -30,7 +30,8 @@ namespace UnityEngine
 
 		/// <summary>
 		/// At once, not at the end of the frame: sends OnDestroy to the behaviours of a GameObject
-		/// (or to the one component given), and marks them and the object destroyed.
+		/// (or to the one component given), and marks them and the object destroyed. Stopping
+		/// their coroutines is left to OnDestroy.
 		/// </summary>
 		public static void Destroy(Object obj)
 		{
@@ -40,10 +41,7 @@ namespace UnityEngine
 			{
 				MonoBehaviour behaviour = component as MonoBehaviour;
 				if (behaviour != null)
-				{
 					behaviour.Send("OnDestroy");
-					Engine.behaviours.Remove(behaviour);
-				}
 				component.destroyed = true;
 			}
 			obj.destroyed = true;
