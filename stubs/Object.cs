@@ -29,15 +29,12 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// At once, not at the end of the frame: sends OnDestroy to the behaviours of a GameObject
-		/// (or to the one component given), and marks them and the object destroyed. Stopping
-		/// their coroutines is left to OnDestroy.
+		/// At once, not at the end of the frame: sends OnDestroy to the behaviours of a GameObject,
+		/// and marks them and the object destroyed. Stopping their coroutines is left to OnDestroy.
 		/// </summary>
 		public static void Destroy(Object obj)
 		{
-			GameObject gameObject = obj as GameObject;
-			Component[] components = gameObject != null ? gameObject.components.ToArray() : new[] { (Component)obj };
-			foreach (Component component in components)
+			foreach (Component component in ((GameObject)obj).components)
 			{
 				MonoBehaviour behaviour = component as MonoBehaviour;
 				if (behaviour != null)
