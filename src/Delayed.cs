@@ -12,7 +12,7 @@ public class Delayed : MonoBehaviour
 {
 	static Delayed instance;
 	/// <summary>
-	/// A container stays in its list until its own coroutine fires it. RunAll and RemoveAll only
+	/// A container stays in its list until its own coroutine ends. RunAll and RemoveAll only
 	/// set stopped, so containers that were run early or cancelled stay in the list until their
 	/// coroutine ends.
 	/// </summary>
@@ -37,12 +37,23 @@ public class Delayed : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Stopping the coroutines does not clear the static lists. Containers still pending stay
-	/// listed, and a later RunAll could still invoke them after this object is gone.
+	/// Stops the coroutines, then cancels and unlists the pending calls, so a later RunAll cannot
+	/// invoke them after this object is gone.
 	/// </summary>
 	public void OnDestroy()
 	{
 		StopAllCoroutines();
+		RemoveAll();
+		delegateContainers.Clear();
+		delegateContainersInt.Clear();
+		delegateContainersFloat.Clear();
+		delegateContainersString.Clear();
+		delegateContainersParam.Clear();
+		delegateContainersGameObject.Clear();
+		delegateContainersObject.Clear();
+		delegateContainersCollider.Clear();
+		delegateContainersBool.Clear();
+		delegateContainersInt2.Clear();
 	}
 
 	public void OnApplicationQuit()
@@ -441,15 +452,15 @@ public class Delayed : MonoBehaviour
 			yield return StartCoroutine("WaitForRealSeconds", (container.delay));
 
 		// stopped is set before the call so a RunAll made from inside the callback cannot run it a
-		// second time. A cancelled container is never removed here, so it stays in the list.
+		// second time. A container that was cancelled or run early is removed here too.
 		if (!container.stopped)
 		{
 			container.stopped = true;
 			container.del.Invoke();
-			// The container is removed only after the callback returns. If the callback throws,
-			// the container stays listed with stopped set to true.
-			delegateContainers.Remove(container);
 		}
+		// The container is removed only after the callback returns. If the callback throws,
+		// the container stays listed with stopped set to true.
+		delegateContainers.Remove(container);
 	}
 
 	/// <summary>
@@ -475,8 +486,8 @@ public class Delayed : MonoBehaviour
 		{
 			container.stopped = true;
 			container.del.Invoke(container.param);
-			delegateContainersInt.Remove(container);
 		}
+		delegateContainersInt.Remove(container);
 	}
 	
 	IEnumerator RunDelegate(DelegateContainerFloat container)
@@ -498,8 +509,8 @@ public class Delayed : MonoBehaviour
 		{
 			container.stopped = true;
 			container.del.Invoke(container.param);
-			delegateContainersFloat.Remove(container);
 		}
+		delegateContainersFloat.Remove(container);
 	}
 	
 	IEnumerator RunDelegate(DelegateContainerString container)
@@ -521,8 +532,8 @@ public class Delayed : MonoBehaviour
 		{
 			container.stopped = true;
 			container.del.Invoke(container.param);
-			delegateContainersString.Remove(container);
 		}
+		delegateContainersString.Remove(container);
 	}
 	
 	IEnumerator RunDelegate(DelegateContainerParam container)
@@ -544,8 +555,8 @@ public class Delayed : MonoBehaviour
 		{
 			container.stopped = true;
 			container.del.Invoke(container.param);
-			delegateContainersParam.Remove(container);
 		}
+		delegateContainersParam.Remove(container);
 	}
 	
 	IEnumerator RunDelegate(DelegateContainerGameObject container)
@@ -567,8 +578,8 @@ public class Delayed : MonoBehaviour
 		{
 			container.stopped = true;
 			container.del.Invoke(container.param);
-			delegateContainersGameObject.Remove(container);
 		}
+		delegateContainersGameObject.Remove(container);
 	}
 	
 	IEnumerator RunDelegate(DelegateContainerObject container)
@@ -590,8 +601,8 @@ public class Delayed : MonoBehaviour
 		{
 			container.stopped = true;
 			container.del.Invoke(container.param);
-			delegateContainersObject.Remove(container);
 		}
+		delegateContainersObject.Remove(container);
 	}
 	
 	IEnumerator RunDelegate(DelegateContainerCollider container)
@@ -613,8 +624,8 @@ public class Delayed : MonoBehaviour
 		{
 			container.stopped = true;
 			container.del.Invoke(container.param);
-			delegateContainersCollider.Remove(container);
 		}
+		delegateContainersCollider.Remove(container);
 	}
 	
 	IEnumerator RunDelegate(DelegateContainerBool container)
@@ -636,8 +647,8 @@ public class Delayed : MonoBehaviour
 		{
 			container.stopped = true;
 			container.del.Invoke(container.param);
-			delegateContainersBool.Remove(container);
 		}
+		delegateContainersBool.Remove(container);
 	}
 	
 	IEnumerator RunDelegate(DelegateContainerInt2 container)
@@ -659,8 +670,8 @@ public class Delayed : MonoBehaviour
 		{
 			container.stopped = true;
 			container.del.Invoke(container.param1, container.param2);
-			delegateContainersInt2.Remove(container);
 		}
+		delegateContainersInt2.Remove(container);
 	}
 
 
@@ -785,13 +796,13 @@ public class Delayed : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Runs every pending call right away, type by type in list order. The lists are enumerated
-	/// with foreach, so a callback that schedules a new call of the type being walked changes that
-	/// list during enumeration and throws. Containers stay listed until their coroutines end.
+	/// Runs every pending call right away, type by type in list order. Each list is walked as a
+	/// copy, so a call that a callback schedules is not run here but waits its own time.
+	/// Containers stay listed until their coroutines end.
 	/// </summary>
 	public static void RunAll()
 	{
-		foreach (DelegateContainer c in delegateContainers)
+		foreach (DelegateContainer c in delegateContainers.ToArray())
 			if (!c.stopped)
 			{
 				// Marked first so that the waiting coroutine skips the call when its delay ends.
@@ -799,55 +810,55 @@ public class Delayed : MonoBehaviour
 				c.stopped = true;
 				c.del.Invoke();
 			}
-		foreach (DelegateContainerInt c in delegateContainersInt)
+		foreach (DelegateContainerInt c in delegateContainersInt.ToArray())
 			if (!c.stopped)
 			{
 				c.stopped = true;
 				c.del.Invoke(c.param);
 			}
-		foreach (DelegateContainerFloat c in delegateContainersFloat)
+		foreach (DelegateContainerFloat c in delegateContainersFloat.ToArray())
 			if (!c.stopped)
 			{
 				c.stopped = true;
 				c.del.Invoke(c.param);
 			}
-		foreach (DelegateContainerString c in delegateContainersString)
+		foreach (DelegateContainerString c in delegateContainersString.ToArray())
 			if (!c.stopped)
 			{
 				c.stopped = true;
 				c.del.Invoke(c.param);
 			}
-		foreach (DelegateContainerParam c in delegateContainersParam)
+		foreach (DelegateContainerParam c in delegateContainersParam.ToArray())
 			if (!c.stopped)
 			{
 				c.stopped = true;
 				c.del.Invoke(c.param);
 			}
-		foreach (DelegateContainerGameObject c in delegateContainersGameObject)
+		foreach (DelegateContainerGameObject c in delegateContainersGameObject.ToArray())
 			if (!c.stopped)
 			{
 				c.stopped = true;
 				c.del.Invoke(c.param);
 			}
-		foreach (DelegateContainerObject c in delegateContainersObject)
+		foreach (DelegateContainerObject c in delegateContainersObject.ToArray())
 			if (!c.stopped)
 			{
 				c.stopped = true;
 				c.del.Invoke(c.param);
 			}
-		foreach (DelegateContainerCollider c in delegateContainersCollider)
+		foreach (DelegateContainerCollider c in delegateContainersCollider.ToArray())
 			if (!c.stopped)
 			{
 				c.stopped = true;
 				c.del.Invoke(c.param);
 			}
-		foreach (DelegateContainerBool c in delegateContainersBool)
+		foreach (DelegateContainerBool c in delegateContainersBool.ToArray())
 			if (!c.stopped)
 			{
 				c.stopped = true;
 				c.del.Invoke(c.param);
 			}
-		foreach (DelegateContainerInt2 c in delegateContainersInt2)
+		foreach (DelegateContainerInt2 c in delegateContainersInt2.ToArray())
 			if (!c.stopped)
 			{
 				c.stopped = true;
@@ -861,7 +872,7 @@ public class Delayed : MonoBehaviour
 	/// </summary>
 	public static void RunAll(System.Action method)
 	{
-		foreach (DelegateContainer c in delegateContainers)
+		foreach (DelegateContainer c in delegateContainers.ToArray())
 			if (c.del == method && !c.stopped)
 			{
 				c.stopped = true;
@@ -871,7 +882,7 @@ public class Delayed : MonoBehaviour
 
 	public static void RunAll(System.Action<int> method)
 	{
-		foreach (DelegateContainerInt c in delegateContainersInt)
+		foreach (DelegateContainerInt c in delegateContainersInt.ToArray())
 			if (c.del == method && !c.stopped)
 			{
 				c.stopped = true;
@@ -881,7 +892,7 @@ public class Delayed : MonoBehaviour
 
 	public static void RunAll(System.Action<float> method)
 	{
-		foreach (DelegateContainerFloat c in delegateContainersFloat)
+		foreach (DelegateContainerFloat c in delegateContainersFloat.ToArray())
 			if (c.del == method && !c.stopped)
 			{
 				c.stopped = true;
@@ -891,7 +902,7 @@ public class Delayed : MonoBehaviour
 
 	public static void RunAll(System.Action<string> method)
 	{
-		foreach (DelegateContainerString c in delegateContainersString)
+		foreach (DelegateContainerString c in delegateContainersString.ToArray())
 			if (c.del == method && !c.stopped)
 			{
 				c.stopped = true;
@@ -901,7 +912,7 @@ public class Delayed : MonoBehaviour
 
 	public static void RunAll(System.Action<DelegateParameters> method)
 	{
-		foreach (DelegateContainerParam c in delegateContainersParam)
+		foreach (DelegateContainerParam c in delegateContainersParam.ToArray())
 			if (c.del == method && !c.stopped)
 			{
 				c.stopped = true;
@@ -911,7 +922,7 @@ public class Delayed : MonoBehaviour
 
 	public static void RunAll(System.Action<GameObject> method)
 	{
-		foreach (DelegateContainerGameObject c in delegateContainersGameObject)
+		foreach (DelegateContainerGameObject c in delegateContainersGameObject.ToArray())
 			if (c.del == method && !c.stopped)
 			{
 				c.stopped = true;
@@ -921,7 +932,7 @@ public class Delayed : MonoBehaviour
 
 	public static void RunAll(System.Action<UnityEngine.Object> method)
 	{
-		foreach (DelegateContainerObject c in delegateContainersObject)
+		foreach (DelegateContainerObject c in delegateContainersObject.ToArray())
 			if (c.del == method && !c.stopped)
 			{
 				c.stopped = true;
@@ -930,7 +941,7 @@ public class Delayed : MonoBehaviour
 	}
 	public static void RunAll(System.Action<Collider> method)
 	{
-		foreach (DelegateContainerCollider c in delegateContainersCollider)
+		foreach (DelegateContainerCollider c in delegateContainersCollider.ToArray())
 			if (c.del == method && !c.stopped)
 			{
 				c.stopped = true;
@@ -940,7 +951,7 @@ public class Delayed : MonoBehaviour
 
 	public static void RunAll(System.Action<bool> method)
 	{
-		foreach (DelegateContainerBool c in delegateContainersBool)
+		foreach (DelegateContainerBool c in delegateContainersBool.ToArray())
 			if (c.del == method && !c.stopped)
 			{
 				c.stopped = true;
@@ -950,7 +961,7 @@ public class Delayed : MonoBehaviour
 
 	public static void RunAll(System.Action<int, int> method)
 	{
-		foreach (DelegateContainerInt2 c in delegateContainersInt2)
+		foreach (DelegateContainerInt2 c in delegateContainersInt2.ToArray())
 			if (c.del == method && !c.stopped)
 			{
 				c.stopped = true;
@@ -963,61 +974,61 @@ public class Delayed : MonoBehaviour
 	/// </summary>
 	public static void RunAll(string owner)
 	{
-		foreach (DelegateContainer c in delegateContainers)
+		foreach (DelegateContainer c in delegateContainers.ToArray())
 			if (c.owner == owner && !c.stopped)
 			{
 				c.stopped = true;
 				c.del.Invoke();
 			}
-		foreach (DelegateContainerInt c in delegateContainersInt)
+		foreach (DelegateContainerInt c in delegateContainersInt.ToArray())
 			if (c.owner == owner && !c.stopped)
 			{
 				c.stopped = true;
 				c.del.Invoke(c.param);
 			}
-		foreach (DelegateContainerFloat c in delegateContainersFloat)
+		foreach (DelegateContainerFloat c in delegateContainersFloat.ToArray())
 			if (c.owner == owner && !c.stopped)
 			{
 				c.stopped = true;
 				c.del.Invoke(c.param);
 			}
-		foreach (DelegateContainerString c in delegateContainersString)
+		foreach (DelegateContainerString c in delegateContainersString.ToArray())
 			if (c.owner == owner && !c.stopped)
 			{
 				c.stopped = true;
 				c.del.Invoke(c.param);
 			}
-		foreach (DelegateContainerParam c in delegateContainersParam)
+		foreach (DelegateContainerParam c in delegateContainersParam.ToArray())
 			if (c.owner == owner && !c.stopped)
 			{
 				c.stopped = true;
 				c.del.Invoke(c.param);
 			}
-		foreach (DelegateContainerGameObject c in delegateContainersGameObject)
+		foreach (DelegateContainerGameObject c in delegateContainersGameObject.ToArray())
 			if (c.owner == owner && !c.stopped)
 			{
 				c.stopped = true;
 				c.del.Invoke(c.param);
 			}
-		foreach (DelegateContainerObject c in delegateContainersObject)
+		foreach (DelegateContainerObject c in delegateContainersObject.ToArray())
 			if (c.owner == owner && !c.stopped)
 			{
 				c.stopped = true;
 				c.del.Invoke(c.param);
 			}
-		foreach (DelegateContainerCollider c in delegateContainersCollider)
+		foreach (DelegateContainerCollider c in delegateContainersCollider.ToArray())
 			if (c.owner == owner && !c.stopped)
 			{
 				c.stopped = true;
 				c.del.Invoke(c.param);
 			}
-		foreach (DelegateContainerBool c in delegateContainersBool)
+		foreach (DelegateContainerBool c in delegateContainersBool.ToArray())
 			if (c.owner == owner && !c.stopped)
 			{
 				c.stopped = true;
 				c.del.Invoke(c.param);
 			}
-		foreach (DelegateContainerInt2 c in delegateContainersInt2)
+		foreach (DelegateContainerInt2 c in delegateContainersInt2.ToArray())
 			if (c.owner == owner && !c.stopped)
 			{
 				c.stopped = true;

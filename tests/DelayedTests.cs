@@ -96,6 +96,8 @@ public class DelayedTests : System.IDisposable
 		Delayed.RemoveAll();
 		Engine.Step(1);
 		Assert.Equal(new object[] { "second" }, ran);
+		Assert.Empty(Delayed.delegateContainers);
+		Assert.Empty(Delayed.delegateContainersFloat);
 	}
 
 	[Fact]
@@ -104,7 +106,7 @@ public class DelayedTests : System.IDisposable
 		Engine.Play();
 		System.Action second = () => ran.Add("second");
 		Delayed.Add(i => ran.Add(i), 5, 1, "a");
-		Delayed.Add(() => ran.Add("first"), 1, "a");
+		Delayed.Add(() => { ran.Add("first"); Delayed.Add(() => ran.Add("again"), 1, "d"); }, 1, "a");
 		Delayed.Add(second, 1, "b");
 		Delayed.Add(() => ran.Add("third"), 1, "c");
 
@@ -114,7 +116,8 @@ public class DelayedTests : System.IDisposable
 		Delayed.RunAll();
 		Assert.Equal(new object[] { "second", "third", "first", 5 }, ran);
 		Engine.Step(1);
-		Assert.Equal(4, ran.Count);
+		Assert.Equal(new object[] { "second", "third", "first", 5, "again" }, ran);
+		Assert.Empty(Delayed.delegateContainersInt);
 	}
 
 	[Fact]
@@ -140,6 +143,8 @@ public class DelayedTests : System.IDisposable
 		Delayed.Add(() => ran.Add("destroyed"), 1, "test");
 		UnityEngine.Object.Destroy(first.gameObject);
 		Engine.Step(1);
+		Delayed.RunAll();
+		Assert.Empty(Delayed.delegateContainers);
 
 		Delayed.Add(() => ran.Add("quit"), 1, "test");
 		Assert.NotSame(first, Delayed.Instance);
