@@ -1,4 +1,3 @@
-using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
@@ -12,15 +11,14 @@ public class DelayedTests : System.IDisposable
 	List<object> ran = new List<object>();
 
 	/// <summary>
-	/// Puts back what a test touched: the Delayed object, play mode, the time scale and the lists.
+	/// Puts back what a test touched: the Delayed object (whose OnDestroy clears the lists), play
+	/// mode and the time scale.
 	/// </summary>
 	public void Dispose()
 	{
 		UnityEngine.Object.Destroy(Delayed.Instance.gameObject);
 		Engine.Quit();
 		Time.timeScale = 1;
-		foreach (FieldInfo list in typeof(Delayed).GetFields(BindingFlags.Public | BindingFlags.Static))
-			((IList)list.GetValue(null)).Clear();
 	}
 
 	[Fact]
