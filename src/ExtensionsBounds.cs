@@ -50,13 +50,13 @@ public static class ExtensionsBounds
 		// Colliders on inactive children are always gathered. When enabledOnly is true, the
 		// disabled ones are filtered out below. The first collider is always included, even if it
 		// is disabled.
-		Collider[] renders = obj.GetComponentsInChildren<Collider>(true);
-		if (renders.Length > 0)
+		Collider[] colliders = obj.GetComponentsInChildren<Collider>(true);
+		if (colliders.Length > 0)
 		{
-			result = renders[0].bounds;
-			foreach (Collider render in renders)
-				if (!enabledOnly || (enabledOnly && render.enabled))
-					result.Encapsulate(render.bounds);
+			result = colliders[0].bounds;
+			foreach (Collider collider in colliders)
+				if (!enabledOnly || (enabledOnly && collider.enabled))
+					result.Encapsulate(collider.bounds);
 			return result;
 		}
 		else
