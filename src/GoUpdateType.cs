@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// An unset field of this type reads as Update (0).
 /// </summary>

@@ -1,6 +1,3 @@
-using UnityEngine;
-using UnityEngine.Cloud.Analytics;
-
 namespace Unity.IO.Compression
 {
     /// <summary>
